@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Data.Objects;
-using System.Data.EntityClient;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Core.EntityClient;
 using Gleaner.IModel;
 using Gleaner.DataProvider;
 using System.Linq.Expressions;

@@ -1,6 +1,7 @@
 using Gleaner.Core;
 using Gleaner.DataProvider;
 using Gleaner.IModel;
+using Gleaner.IServices;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -11,8 +12,10 @@ namespace Gleaner.Services
     /// Pass-through to the category repository resolved once in the constructor; no validation or
     /// caching happens here.
     /// </summary>
-    public class CategoryService: ServiceBase
+    public class CategoryService: ServiceBase, ICategoryService
     {
+        private ICategoryRepository cateRespository;
+
         public CategoryService()
         {
             cateRespository = LoadRepository<ICategoryRepository>();

@@ -1,6 +1,7 @@
 using Gleaner.Core;
 using Gleaner.DataProvider;
 using Gleaner.IModel;
+using Gleaner.IServices;
 using System;
 using System.Linq;
 
@@ -10,8 +11,9 @@ namespace Gleaner.Services
     /// Thin facade over the content repository; every call passes straight through, so behavior on
     /// null or unknown items is whatever the repository does.
     /// </summary>
-    public class ContentService : ServiceBase
+    public class ContentService : ServiceBase, IContentService
     {
+        private IContentRepository contentRepository;
 
         public ContentService()
         {
