@@ -8,7 +8,8 @@ namespace Gleaner.Core
     public enum OperateName
     {
         Delete,
-        Update
+        Update,
+        启动新窗口
     }
 
 

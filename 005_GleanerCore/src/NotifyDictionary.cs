@@ -79,7 +79,15 @@ namespace Gleaner.Core
 
         ActiiveEditFrm,
 
-        ActiveDockContent
+        ActiveDockContent,
+
+        CategoryFrm = CateFrm,
+
+        ActiveFrm = ActiveDockContent,
+
+        FocusFrm = ActiiveEditFrm,
+
+        CurrentFrm = ActiveContentBrowserFrm
     }
     #endregion
 

@@ -80,7 +80,8 @@ namespace GleanerManager.Module
         public static TreeNode BuildDefaultNode(string nodeText, string tag)
         {
             TreeNode newNode = new TreeNode();
-            newNode.Text = newNode.Name = nodeText;
+            newNode.Text = nodeText;
+            newNode.Name = tag;
             newNode.Tag = tag;
             newNode.SelectedImageIndex = 2;
             return newNode;

@@ -274,9 +274,8 @@ namespace GleanerManager.Views
             {
                 this.cate.CateName = inputBox.ReturnValue;
                 ServiceFatory.GetCategoryService().UpdateCategory(this.cate);
-                // Name is kept equal to the text because LoadContentList looks up articles by
-                // node.Name.
-                selectedNode.Text = selectedNode.Name = this.cate.CateName;
+                // Name keeps the ID, because LoadContentList looks up articles by node.Name.
+                selectedNode.Text = this.cate.CateName;
                 treeViewCate.Update();
                 treeViewCate.EndUpdate();
             }
