@@ -201,10 +201,8 @@ namespace Gleaner.SQLiteProvider
 		{
 			using (GNDataEntity gde = new GNDataEntity())
 			{
-				// FirstOrDefault may return null here, and the Category constructor reads c
-				// without a check.
 				GNCategory c = gde.GNCategory.FirstOrDefault(i => i.CateID == key);
-				return new Category(c);
+				return c == null ? null : new Category(c);
 			}
 
 		}

@@ -5,7 +5,6 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using System.Linq;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 
@@ -87,30 +86,7 @@ namespace DockTheme
                 return Rectangle.Empty;
             }
 
-            protected override void OnRefreshChanges()
-            {
-                Form active = DockPane.ActiveContent as Form;
-                if (active != null && active.MdiParent != null)
-                    active.BringToFront();
-                Invalidate();
-            }
-
-            // In DockingMdi style the panel clips a window region over its document area so that the
-            // form's MDI client shows through; Mono applies no window regions, so the MDI client is
-            // placed over the document pane, below this strip.
-            protected override void OnLayout(LayoutEventArgs levent)
-            {
-                base.OnLayout(levent);
-                MdiClient client = DockPane.DockPanel.Parent == null ? null : DockPane.DockPanel.Parent.Controls.OfType<MdiClient>().FirstOrDefault();
-                if (Appearance != DockPane.AppearanceStyle.Document || client == null)
-                    return;
-                client.Dock = DockStyle.None;
-                Point location = new Point(0, Height);
-                for (Control c = this; c != client.Parent; c = c.Parent)
-                    location.Offset(c.Location);
-                client.Bounds = new Rectangle(location, new Size(Width, DockPane.Height - Height));
-                client.BringToFront();
-            }
+            protected override void OnRefreshChanges() { Invalidate(); }
 
             protected override void OnPaint(PaintEventArgs e)
             {

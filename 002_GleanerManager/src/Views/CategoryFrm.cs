@@ -297,7 +297,7 @@ namespace GleanerManager.Views
             // service throws.
             ServiceFatory.GetCategoryService().Delete(selectedNode.Tag.ToString());
             treeViewCate.BeginUpdate();
-            treeViewCate.Nodes.Remove(selectedNode);
+            selectedNode.Remove();
             treeViewCate.EndUpdate();
         }
 
