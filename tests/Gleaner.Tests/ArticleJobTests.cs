@@ -46,7 +46,7 @@ namespace Gleaner.Tests
             Ui.Run(() =>
             {
                 Open();
-                Menu(List, "MenuItemNewItem").PerformClick();
+                Button("ButtonNewContent").PerformClick();
                 IGNContent stored = cateSvc.GetContentByCate(cate).Single();
                 Assert.Equal(stored.ContentID, ((IGNContent)((GListBoxItem)List.SelectedItem).Value).ContentID);
                 Assert.Equal(stored.ContentID, Tab<EditFrm>().ContentID);
@@ -71,6 +71,8 @@ namespace Gleaner.Tests
                 Ui.WaitFor(() => view.Text.Contains("Body"));
                 Assert.True(Button("btnDelContent").Enabled);
                 Assert.False(Button("BtnSaveContent").Enabled);
+                Button("btnEditContnt").PerformClick();
+                Assert.Equal(content.ContentID, Tab<EditFrm>().ContentID);
             });
         }
 
