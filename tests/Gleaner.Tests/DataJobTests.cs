@@ -4,33 +4,12 @@ using System.Linq;
 using Gleaner.Common;
 using Gleaner.Core;
 using Gleaner.IModel;
-using Gleaner.IServices;
 using Xunit;
 
 namespace Gleaner.Tests
 {
     public class DataJobTests : TestData
     {
-        private readonly ICategoryService cateSvc = Context.LoadService<ICategoryService>();
-        private readonly IContentService contentSvc = Context.LoadService<IContentService>();
-
-        private string AddCategory(string name, string selectCateID, bool isSibling)
-        {
-            IGNCategory cate = Context.LoadModel<IGNCategory>();
-            cate.CateName = name;
-            return cateSvc.AddCategory(cate, selectCateID, isSibling);
-        }
-
-        private IGNContent AddContent(string cateID, string title)
-        {
-            IGNContent content = Context.LoadModel<IGNContent>();
-            content.ContentID = Guid.NewGuid();
-            content.CateID = cateID;
-            content.Title = title;
-            contentSvc.Add(content);
-            return content;
-        }
-
         [Fact]
         public void CategoryIdsFollowTheLevelOfTheAdd()
         {

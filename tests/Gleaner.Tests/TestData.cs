@@ -3,6 +3,9 @@ using System.Data.SQLite;
 using System.IO;
 using System.Threading;
 using Gleaner.Common;
+using Gleaner.Core;
+using Gleaner.IModel;
+using Gleaner.IServices;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -10,10 +13,14 @@ using Xunit;
 namespace Gleaner.Tests
 {
     /// <summary>
-    /// Empties the program's database file in the test output before each test.
+    /// Empties the program's database file in the test output before each test; stores through the
+    /// services as Context.LoadService resolves them.
     /// </summary>
     public abstract class TestData
     {
+        protected readonly ICategoryService cateSvc = Context.LoadService<ICategoryService>();
+        protected readonly IContentService contentSvc = Context.LoadService<IContentService>();
+
         protected TestData()
         {
             using (var connection = new SQLiteConnection("data source=" + SysInfo.ConvertToFullPath("DataBase/Gleaner.db")))
@@ -24,6 +31,25 @@ namespace Gleaner.Tests
                     command.ExecuteNonQuery();
                 }
             }
+        }
+
+        protected string AddCategory(string name, string selectCateID, bool isSibling = false)
+        {
+            IGNCategory cate = Context.LoadModel<IGNCategory>();
+            cate.CateName = name;
+            return cateSvc.AddCategory(cate, selectCateID, isSibling);
+        }
+
+        protected IGNContent AddContent(string cateID, string title, string html = "", string pwd = null)
+        {
+            IGNContent content = Context.LoadModel<IGNContent>();
+            content.ContentID = Guid.NewGuid();
+            content.CateID = cateID;
+            content.Title = title;
+            content.ContentHtml = html;
+            content.Pwd = pwd;
+            contentSvc.Add(content);
+            return content;
         }
 
         protected static string AccessoriesFolder(Guid contentID)

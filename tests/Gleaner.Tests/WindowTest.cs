@@ -1,9 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Gleaner.Core;
-using Gleaner.IModel;
-using Gleaner.IServices;
 using GleanerManager;
 using GleanerManager.CustomControl;
 
@@ -14,28 +11,7 @@ namespace Gleaner.Tests
     /// </summary>
     public abstract class WindowTest : TestData, IDisposable
     {
-        protected readonly ICategoryService cateSvc = Context.LoadService<ICategoryService>();
-        protected readonly IContentService contentSvc = Context.LoadService<IContentService>();
         protected MainForm main;
-
-        protected string AddCategory(string name, string parentID)
-        {
-            IGNCategory cate = Context.LoadModel<IGNCategory>();
-            cate.CateName = name;
-            return cateSvc.AddCategory(cate, parentID, false);
-        }
-
-        protected IGNContent AddContent(string cateID, string title, string html = "", string pwd = null)
-        {
-            IGNContent content = Context.LoadModel<IGNContent>();
-            content.ContentID = Guid.NewGuid();
-            content.CateID = cateID;
-            content.Title = title;
-            content.ContentHtml = html;
-            content.Pwd = pwd;
-            contentSvc.Add(content);
-            return content;
-        }
 
         protected void Open()
         {
