@@ -43,6 +43,7 @@ namespace GleanerManager
             this.dockPanel1.Theme = new DockTheme.PlainTheme();
             this.dockPanel1.ContentAdded += new EventHandler<DockContentEventArgs>(dockPanel1_ContentAdded);
             this.dockPanel1.ContentRemoved += new EventHandler<DockContentEventArgs>(dockPanel1_ContentRemoved);
+            // a flow panel holds the two tool strips side by side; Mono's ToolStripPanel lays them over each other
             this.toolStripPanel.Dock = DockStyle.Top;
             this.toolStripPanel.AutoSize = true;
             this.toolStripPanel.Controls.Add(new CateToolStrip { Dock = DockStyle.None });
