@@ -20,18 +20,20 @@ namespace Gleaner.SQLiteProvider
 
 		#region 私有的
 		/// <summary>
-		/// The largest ID of the same length is taken across all categories, not only those under
-		/// one parent, and then increased by Format.IncreaseID.
+		/// The largest ID of the same length under the same parent (the ID less its last level) is
+		/// taken, and then increased by Format.IncreaseID.
 		/// </summary>
 		private string NewSiblingID(string currentCateID)
 		{
 			using (GNDataEntity gde = new GNDataEntity())
 			{
+				string fatherCateID = currentCateID.Substring(0, currentCateID.Length - CATEGORY_LENGTH);
 				string newSiblingID = (from cate in gde.GNCategory
 									   where cate.CateID.Length == currentCateID.Length
+											&& (string.IsNullOrEmpty(fatherCateID) || cate.CateID.StartsWith(fatherCateID))
 									   select cate.CateID).Max();
-				// If no ID of this length exists, "00" is used as the starting point.
-				newSiblingID = String.IsNullOrEmpty(newSiblingID) ? "00" : newSiblingID;
+				// If the parent has no child yet, the parent's ID plus "00" is used as the starting point.
+				newSiblingID = String.IsNullOrEmpty(newSiblingID) ? (fatherCateID + "00") : newSiblingID;
 				return Format.IncreaseID(newSiblingID);
 			}
 		}

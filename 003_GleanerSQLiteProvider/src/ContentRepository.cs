@@ -84,10 +84,8 @@ namespace Gleaner.SQLiteProvider
                     gnCont.Keyword = obj.Keyword;
                     gnCont.RemarkStr1 = obj.RemarkStr1;
                     gnCont.Tags = obj.Tags;
-                    // Both times are reset to the current local time on every update, so
-                    // afterwards they are always equal.
-                    gnCont.TimeCreate = DateTime.Now;
-                    gnCont.TimeEdit = gnCont.TimeCreate;
+                    // The stored creation time stays; the edit time is the current local time.
+                    gnCont.TimeEdit = DateTime.Now;
                     gnCont.Title = obj.Title;
                     gnCont.Pwd = obj.Pwd;
                     db.SaveChanges();

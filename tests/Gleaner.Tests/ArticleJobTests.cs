@@ -115,6 +115,22 @@ namespace Gleaner.Tests
         }
 
         [Fact]
+        public void SavingKeepsAPasswordSetWhileTheEditorIsOpen()
+        {
+            IGNContent content = AddContent(cate, "Article");
+            Ui.Run(() =>
+            {
+                Open();
+                EditFrm editor = OpenEditor("Article");
+                IGNContent stored = contentSvc.Single(content.ContentID);
+                stored.Pwd = "sesame";
+                contentSvc.Update(stored);
+                editor.Close();
+                Assert.Equal("sesame", contentSvc.Single(content.ContentID).Pwd);
+            });
+        }
+
+        [Fact]
         public void SavingAnArticleDeletedMeanwhileSaysSoAndClosesTheTab()
         {
             IGNContent content = AddContent(cate, "Article");

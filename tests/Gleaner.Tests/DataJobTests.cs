@@ -18,9 +18,9 @@ namespace Gleaner.Tests
             Assert.Equal("0101", AddCategory("child", "01", false));
             Assert.Equal("0102", AddCategory("second child", "01", false));
             Assert.Equal("0201", AddCategory("child of 02", "02", false));
-            // a sibling takes the next ID of its length over every category of that length
-            Assert.Equal("0202", AddCategory("sibling of 0101", "0101", true));
-            Assert.Equal(new[] { "01", "0101", "0102", "02", "0201", "0202" },
+            // a sibling takes the next ID among the children of the same parent
+            Assert.Equal("0103", AddCategory("sibling of 0101", "0101", true));
+            Assert.Equal(new[] { "01", "0101", "0102", "0103", "02", "0201" },
                 cateSvc.GetAllCategory().Select(c => c.CateID).OrderBy(id => id).ToArray());
             Assert.Equal("child", cateSvc.Single("0101").CateName);
         }
@@ -74,6 +74,8 @@ namespace Gleaner.Tests
             Assert.Equal("changed", updated.Title);
             Assert.Equal("<p>body</p>", updated.ContentHtml);
             Assert.Equal("secret", updated.Pwd);
+            Assert.Equal(stored.TimeCreate, updated.TimeCreate);
+            Assert.True(updated.TimeEdit > stored.TimeEdit);
 
             Directory.CreateDirectory(AccessoriesFolder(content.ContentID));
             contentSvc.Delete(updated);

@@ -91,8 +91,8 @@ namespace GleanerManager.Views
         /// </summary>
         public void Save()
         {
-            // The stored copy is read only to check the article still exists; the in-memory
-            // currentContent is what gets written.
+            // The stored copy is read to check the article still exists and to keep its password,
+            // which the editor does not edit; the in-memory currentContent is what gets written.
             IGNContent content = ServiceFatory.GetContentService().Single(currentContent.ContentID);
             if (content == null)
             {
@@ -100,6 +100,7 @@ namespace GleanerManager.Views
                 this.Close();
                 return;
             }
+            currentContent.Pwd = content.Pwd;
             //取富文本编辑框的HTML
             string html = this.editBrowser.Document.InvokeScript("getHTML").ToString();
             currentContent.TimeEdit = DateTime.Now;
