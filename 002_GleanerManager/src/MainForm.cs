@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -63,6 +64,18 @@ namespace GleanerManager
         public new Form[] MdiChildren
         {
             get { return dockPanel1.Documents.OfType<Form>().ToArray(); }
+        }
+
+        /// <summary>
+        /// Closes the article tabs first, as an MDI parent closes its children, so each editor saves as it closes.
+        /// </summary>
+        protected override void OnClosing(CancelEventArgs e)
+        {
+            foreach (Form document in MdiChildren)
+            {
+                document.Close();
+            }
+            base.OnClosing(e);
         }
 
         private void dockPanel1_ContentAdded(object sender, DockContentEventArgs e)

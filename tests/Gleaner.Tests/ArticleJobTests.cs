@@ -77,6 +77,21 @@ namespace Gleaner.Tests
         }
 
         [Fact]
+        public void DoubleClickShowsTheEditorInFront()
+        {
+            AddContent(cate, "Article");
+            Ui.Run(() =>
+            {
+                Open();
+                SelectArticle("Article");
+                // on Mono, the mouse-up after DoubleClick raises SelectedIndexChanged again on the same item
+                foreach (string raise in new[] { "OnDoubleClick", "OnSelectedIndexChanged" })
+                    typeof(ListBox).GetMethod(raise, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(List, new object[] { EventArgs.Empty });
+                Assert.IsType<EditFrm>(main.MdiChildren.Single(f => f.Visible));
+            });
+        }
+
+        [Fact]
         public void SaveStoresTitleAndBodyAndRefreshesReaderListAndStatus()
         {
             IGNContent content = AddContent(cate, "Old", "<p>old</p>");
@@ -111,6 +126,19 @@ namespace Gleaner.Tests
                 editor.Close();
                 Assert.Equal("<p>typed</p>", contentSvc.Single(content.ContentID).ContentHtml);
                 Assert.Null(Tab<EditFrm>());
+            });
+        }
+
+        [Fact]
+        public void ClosingTheMainWindowSavesItsEditors()
+        {
+            IGNContent content = AddContent(cate, "Article");
+            Ui.Run(() =>
+            {
+                Open();
+                Ui.Find<TextBox>(OpenEditor("Article"), "txtTitle").Text = "Dune notes";
+                main.Close();
+                Assert.Equal("Dune notes", contentSvc.Single(content.ContentID).Title);
             });
         }
 

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -14,6 +15,22 @@ namespace GleanerManager.CustomControl
         }
 
         public ImageList ImageList { get; set; }
+
+        private object lastSelectedItem;
+
+        /// <summary>
+        /// Raised only when the selection changes, as on .NET. Mono's ListBox raises it on every click on an
+        /// item, so the second click of a double-click would open the reader again over the editor.
+        /// </summary>
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            if (SelectedItem == lastSelectedItem)
+            {
+                return;
+            }
+            lastSelectedItem = SelectedItem;
+            base.OnSelectedIndexChanged(e);
+        }
 
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
