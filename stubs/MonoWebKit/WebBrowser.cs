@@ -2,8 +2,9 @@
 // platform. Mono.WebBrowser loads it when MONO_BROWSER_ENGINE=webkit (assembly "mono-webkit", type
 // Mono.WebKit.WebBrowser). It reads the local file a navigation names, parses it with AngleSharp and runs the
 // page's own scripts with AngleSharp.Js (Jint), raises the load events, and shows the page's text in a
-// read-only text box. Scripts that HtmlDocument.InvokeScript passes run against that page. It draws no HTML;
-// members nothing calls return defaults.
+// read-only text box; where the page has a contenteditable element, the box shows that element's HTML and
+// what the user types there becomes its innerHTML. Scripts that HtmlDocument.InvokeScript passes run against
+// that page, and the box shows the result. It draws no HTML; members nothing calls return defaults.
 using System;
 using System.IO;
 using System.Text.RegularExpressions;
@@ -29,7 +30,8 @@ namespace Mono.WebKit
         public bool Load(IntPtr handle, int width, int height)
         {
             host = Control.FromHandle(handle);
-            view = new TextBox { Multiline = true, ReadOnly = true, Dock = DockStyle.Fill, ScrollBars = ScrollBars.Vertical };
+            view = new TextBox { Multiline = true, ReadOnly = true, AcceptsReturn = true, Dock = DockStyle.Fill, ScrollBars = ScrollBars.Vertical };
+            view.TextChanged += View_TextChanged;
             host.Controls.Add(view);
             return true;
         }
@@ -57,7 +59,19 @@ namespace Mono.WebKit
 
         internal void ShowText()
         {
-            view.Text = document.Text;
+            AngleSharp.Dom.IElement editable = document.Editable;
+            view.ReadOnly = editable == null;
+            string text = editable == null ? document.Text : editable.InnerHtml;
+            if (view.Text != text)
+                view.Text = text;
+        }
+
+        /// <summary>What the user types in the box becomes the editable element's HTML.</summary>
+        private void View_TextChanged(object sender, EventArgs e)
+        {
+            AngleSharp.Dom.IElement editable = document?.Editable;
+            if (editable != null && editable.InnerHtml != view.Text)
+                editable.InnerHtml = view.Text;
         }
 
         public void ExecuteScript(string script) { document?.InvokeScript(script); }
@@ -120,6 +134,12 @@ namespace Mono.WebKit
         internal string Text
         {
             get { return (page.Body ?? page.DocumentElement).TextContent; }
+        }
+
+        /// <summary>The page's contenteditable element, or null.</summary>
+        internal AngleSharp.Dom.IElement Editable
+        {
+            get { return page.QuerySelector("[contenteditable]:not([contenteditable=false])"); }
         }
 
         /// <summary>

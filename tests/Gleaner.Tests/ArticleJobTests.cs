@@ -115,6 +115,22 @@ namespace Gleaner.Tests
         }
 
         [Fact]
+        public void TextTypedIntoTheBodyIsSaved()
+        {
+            IGNContent content = AddContent(cate, "Article", "<p>old</p>");
+            Ui.Run(() =>
+            {
+                Open();
+                EditFrm editor = OpenEditor("Article");
+                TextBox body = Ui.Find<WebBrowser>(editor, "editBrowser").Controls.OfType<TextBox>().Single();
+                Assert.Equal("<p>old</p>", body.Text);
+                body.Text = "<p>typed</p>";
+                editor.Save();
+                Assert.Equal("<p>typed</p>", contentSvc.Single(content.ContentID).ContentHtml);
+            });
+        }
+
+        [Fact]
         public void ClosingTheEditorTabSaves()
         {
             IGNContent content = AddContent(cate, "Article");
