@@ -75,8 +75,10 @@ namespace Mono.WebKit
         }
 
         public void ExecuteScript(string script) { document?.InvokeScript(script); }
-        public void Reload() { Go(url); }
-        public void Reload(ReloadOption option) { Go(url); }
+        // Mono's WebBrowser.Refresh, which runs whenever the host is enabled again (after each modal dialog),
+        // drops its Document and then reloads; the page loads at once so that a document is there on return.
+        public void Reload() { Navigate(url); }
+        public void Reload(ReloadOption option) { Navigate(url); }
         public IDocument Document { get { return document; } }
         public INavigation Navigation { get { return this; } }
         public bool Initialized { get { return host != null; } }

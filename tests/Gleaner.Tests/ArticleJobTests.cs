@@ -159,6 +159,22 @@ namespace Gleaner.Tests
         }
 
         [Fact]
+        public void ExitingRightAfterADialogSavesTheEditor()
+        {
+            IGNContent content = AddContent(cate, "Article");
+            Ui.Run(() =>
+            {
+                Open();
+                Ui.Find<TextBox>(OpenEditor("Article"), "txtTitle").Text = "Kyoto editor";
+                // A modal box, such as the unhandled-error one, disables the main window and enables it again.
+                main.Enabled = false;
+                main.Enabled = true;
+                main.Close();
+                Assert.Equal("Kyoto editor", contentSvc.Single(content.ContentID).Title);
+            });
+        }
+
+        [Fact]
         public void SavingKeepsAPasswordSetWhileTheEditorIsOpen()
         {
             IGNContent content = AddContent(cate, "Article");
