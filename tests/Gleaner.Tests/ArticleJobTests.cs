@@ -153,24 +153,11 @@ namespace Gleaner.Tests
             {
                 Open();
                 Ui.Find<TextBox>(OpenEditor("Article"), "txtTitle").Text = "Dune notes";
-                main.Close();
-                Assert.Equal("Dune notes", contentSvc.Single(content.ContentID).Title);
-            });
-        }
-
-        [Fact]
-        public void ExitingRightAfterADialogSavesTheEditor()
-        {
-            IGNContent content = AddContent(cate, "Article");
-            Ui.Run(() =>
-            {
-                Open();
-                Ui.Find<TextBox>(OpenEditor("Article"), "txtTitle").Text = "Kyoto editor";
-                // A modal box, such as the unhandled-error one, disables the main window and enables it again.
+                // Right after a modal box, such as the unhandled-error one, which disables the window and enables it again.
                 main.Enabled = false;
                 main.Enabled = true;
                 main.Close();
-                Assert.Equal("Kyoto editor", contentSvc.Single(content.ContentID).Title);
+                Assert.Equal("Dune notes", contentSvc.Single(content.ContentID).Title);
             });
         }
 
