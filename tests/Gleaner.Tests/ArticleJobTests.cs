@@ -186,7 +186,7 @@ namespace Gleaner.Tests
                 Open();
                 EditFrm editor = OpenEditor("Article");
                 contentSvc.Delete(content);
-                Assert.Contains("囧,出错喽!", Ui.Answering(editor.Save));
+                Assert.Equal(new[] { "囧,出错喽!" }, Ui.Answering(editor.Save));
                 Assert.True(editor.IsDisposed);
             });
         }
@@ -262,8 +262,15 @@ namespace Gleaner.Tests
                 Ui.Answering(() => List.SelectedIndex = 0, Ui.Type("old"));
                 Assert.Equal(new[] { "修改密码", "", "修改密码" }, Ui.Answering(Menu(List, "MenuItemChangePwd").PerformClick, Ui.Fill("txtOldPwd", "bad", "txtNewPwd", "x")));
                 Assert.Equal("old", contentSvc.Single(content.ContentID).Pwd);
-                Ui.Answering(Menu(List, "MenuItemChangePwd").PerformClick, Ui.Fill("txtOldPwd", "old", "txtNewPwd", "new"));
+                string shown = null;
+                Ui.Answering(Menu(List, "MenuItemChangePwd").PerformClick, Ui.Fill("txtOldPwd", "old", "txtNewPwd", "new"), box =>
+                {
+                    // the text of Mono's message box
+                    shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                    box.Close();
+                });
                 Assert.Equal("new", contentSvc.Single(content.ContentID).Pwd);
+                Assert.DoesNotContain("new", shown);
             });
         }
 

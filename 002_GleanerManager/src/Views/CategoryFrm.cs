@@ -499,7 +499,7 @@ namespace GleanerManager.Views
             ChangePwdFrm frm = new ChangePwdFrm(content);
             if (frm.ShowDialog() == DialogResult.OK)
             {
-                MessageBox.Show(content.Pwd);
+                MessageBox.Show("密码已修改");
             }
         }
 
@@ -518,7 +518,7 @@ namespace GleanerManager.Views
             IGNContent content = (IGNContent)item.Value;
             InputBox inputBox = null;
             // With no password, the entered value becomes the password. With a password, entering
-            // the same value clears it and sets icon 0.
+            // the same value clears it and shows the article's own icon again.
             if (string.IsNullOrEmpty(content.Pwd))
             {
                 inputBox = new InputBox("输入密码", "设置您的密码:", string.Empty, true);
@@ -541,7 +541,7 @@ namespace GleanerManager.Views
                     {
                         content.Pwd = string.Empty;
                         ServiceFatory.GetContentService().Update(content);
-                        item.ImageIndex = 0;
+                        item.ImageIndex = content.Icon;
                         this.gListBoxContent.Invalidate();
                     }
                     else

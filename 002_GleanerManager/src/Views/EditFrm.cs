@@ -19,6 +19,11 @@ namespace GleanerManager.Views
         IContentService contentSvc;
         HtmlParser htmlParser;
         /// <summary>
+        /// Set once the tab starts closing, so that OnClosing and a Save that finds the article
+        /// deleted do not start each other again.
+        /// </summary>
+        bool isClosing;
+        /// <summary>
         /// 文章ID
         /// </summary>
         public Guid ContentID
@@ -81,7 +86,11 @@ namespace GleanerManager.Views
 
             // Saving happens before the tab is unregistered, so a failed save still leaves the
             // manager entry in place.
-            Save();
+            if (!this.isClosing)
+            {
+                this.isClosing = true;
+                Save();
+            }
             EditFrmManager.RemoveFrm(this.ContentID);
             base.OnClosing(e);
         }
@@ -97,12 +106,17 @@ namespace GleanerManager.Views
             if (content == null)
             {
                 MessageBox.Show("该文章已被删除", "囧,出错喽!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.Close();
+                if (!this.isClosing)
+                {
+                    this.isClosing = true;
+                    this.Close();
+                }
                 return;
             }
             currentContent.Pwd = content.Pwd;
-            //取富文本编辑框的HTML
-            string html = this.editBrowser.Document.InvokeScript("getHTML").ToString();
+            //取富文本编辑框的HTML; until the editor page has loaded, the article keeps its own HTML
+            object editorHtml = this.editBrowser.Document == null ? null : this.editBrowser.Document.InvokeScript("getHTML");
+            string html = editorHtml == null ? currentContent.ContentHtml : editorHtml.ToString();
             currentContent.TimeEdit = DateTime.Now;
             currentContent.Title = this.txtTitle.Text.Trim();
             this.htmlParser = new HtmlParser(currentContent.ContentID.ToString(), html);
@@ -128,7 +142,12 @@ namespace GleanerManager.Views
             {
                 str = "";
             }
-            editBrowser.Document.InvokeScript("setHTML", new string[] { str });
+            // Before the page has loaded there is nothing to set; DocumentCompleted sets the
+            // article's HTML then.
+            if (editBrowser.Document != null)
+            {
+                editBrowser.Document.InvokeScript("setHTML", new string[] { str });
+            }
         }
         //自动保存
         private void timerAutoSave_Tick(object sender, EventArgs e)
