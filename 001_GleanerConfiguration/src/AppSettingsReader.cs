@@ -48,6 +48,12 @@ namespace Gleaner.Configuration
         {
             var element = configDoc.Element("configuration").Element("appSettings").Elements()
                 .Where(e => e.Attribute("key").Value == key).FirstOrDefault();
+            // A key not yet in the file is added to the appSettings section.
+            if (element == null)
+            {
+                element = new XElement("add", new XAttribute("key", key), new XAttribute("value", value));
+                configDoc.Element("configuration").Element("appSettings").Add(element);
+            }
 
             element.Attribute("value").Value = value;
 

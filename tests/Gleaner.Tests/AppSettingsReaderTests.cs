@@ -24,6 +24,8 @@ namespace Gleaner.Tests
             Assert.Equal("2", reader["a"]);
             Assert.Equal("2", new AppSettingsReader(file)["a"]);
             Assert.Throws<KeyNotFoundException>(() => reader["b"]);
+            reader["b"] = "3";
+            Assert.Equal("3", new AppSettingsReader(file)["b"]);
             File.Delete(file);
         }
     }
