@@ -215,6 +215,8 @@ namespace Gleaner.SQLiteProvider
 		/// <param name="cateID">当前的目录的</param>
 		public List<IGNCategory> GetChildrenCate(string cateID)
 		{
+			// A null ID asks for the top level, as an empty one does.
+			cateID = cateID ?? string.Empty;
 			using (GNDataEntity gde = new GNDataEntity())
 			{
 				var query = (from cate in gde.GNCategory

@@ -23,6 +23,7 @@ namespace Gleaner.Tests
             Assert.Equal(new[] { "01", "0101", "0102", "0103", "02", "0201" },
                 cateSvc.GetAllCategory().Select(c => c.CateID).OrderBy(id => id).ToArray());
             Assert.Equal("child", cateSvc.Single("0101").CateName);
+            Assert.Null(cateSvc.Single("99"));
         }
 
         [Fact]
@@ -104,6 +105,7 @@ namespace Gleaner.Tests
             AddCategory("other", top, true);
             Assert.Equal(new[] { child }, cateSvc.GetChildrenCate(top).Select(c => c.CateID).ToArray());
             Assert.Equal(new[] { "01", "02" }, cateSvc.GetChildrenCate("").Select(c => c.CateID).ToArray());
+            Assert.Equal(new[] { "01", "02" }, cateSvc.GetChildrenCate(null).Select(c => c.CateID).ToArray());
         }
 
         [Fact]
