@@ -68,14 +68,12 @@ namespace Gleaner.Configuration
         {
             get
             {
-                string result;
                 lock (syncFlag)
                 {
                     // Throws KeyNotFoundException for a key absent from the file; the lock keeps
                     // this read from overlapping a write through the setter.
-                    result = settingDictionary[key];
+                    return settingDictionary[key];
                 }
-                return result;
             }
             set
             {

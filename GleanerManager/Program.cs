@@ -42,10 +42,9 @@ namespace GleanerManager
         /// </summary>
         static void ShowUnhandledExceptionDlg(Exception e)
         {
-            DialogResult result = ShowThreadExceptionDialog((Exception)e);
             // Choosing Yes exits the application; choosing No keeps it running after the error has
             // been logged.
-            if (DialogResult.Yes == result)
+            if (DialogResult.Yes == ShowThreadExceptionDialog(e))
             {
                 Application.Exit();
             }

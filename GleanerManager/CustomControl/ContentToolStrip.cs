@@ -90,8 +90,7 @@ namespace GleanerManager.CustomControl
         {
             // Assumes the toolbar sits two levels below MainForm; otherwise parentFrm is null and
             // the later access throws.
-            Object parent = this.Parent.Parent;
-            MainForm parentFrm = parent as MainForm;
+            MainForm parentFrm = this.Parent.Parent as MainForm;
             ContentBrowserFrm frm = ApplicationData.CoreData[Gleaner.Core.DataType.CurrentFrm] as ContentBrowserFrm;
             if (frm == null)
                 return;
@@ -107,8 +106,7 @@ namespace GleanerManager.CustomControl
         /// <param name="e"></param>
         void ButtonNewContent_Click(object sender, EventArgs e)
         {
-           Object parent = this.Parent.Parent;
-           MainForm parentFrm = parent as MainForm;
+            MainForm parentFrm = this.Parent.Parent as MainForm;
        
             // Creating an article is delegated to the category panel, which owns where it is
             // filed.

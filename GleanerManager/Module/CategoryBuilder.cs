@@ -48,11 +48,8 @@ namespace GleanerManager.Module
             rootNode.Tag = "";
             rootNode.ImageIndex = 0;
 
-            TreeNode orderedNode = null;
             //处理根节点
-            orderedNode = ProcessingTree(rootNode, ref childCateList, allCateList);
-
-            return orderedNode;
+            return ProcessingTree(rootNode, ref childCateList, allCateList);
         }
 
         /// <summary>

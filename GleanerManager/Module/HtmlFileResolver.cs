@@ -79,8 +79,8 @@ namespace GleanerManager.Module
         public string CombineReplacement(Match m)
         {
             string filePath = m.Groups["file"].Value;
-            string relativePath = GetFullPath(filePath);
-            return m.Groups["prefix"].Value + relativePath + m.Groups["suffix"].Value;
+            string fullPath = GetFullPath(filePath);
+            return m.Groups["prefix"].Value + fullPath + m.Groups["suffix"].Value;
         }
 
         private string GetFullPath(string path)
@@ -97,14 +97,12 @@ namespace GleanerManager.Module
                 strCateName = cate.CateName;
             }
 
-            string temp = HtmlTemplate.LoadDefaultHtmlTemplate();
+            string template = HtmlTemplate.LoadDefaultHtmlTemplate();
             // Placeholders are replaced in order, so text in the title that looks like a later
             // placeholder is replaced too.
-            string resultHtml = temp.Replace("$title$", content.Title).Replace("$contentHTML$", contentHTML)
+            return template.Replace("$title$", content.Title).Replace("$contentHTML$", contentHTML)
                 .Replace("$timeCreate$", content.TimeCreate.ToString()).Replace("$timeEdit$", content.TimeEdit.ToString())
                 .Replace("$cateName$", strCateName);
-
-            return resultHtml;
         }
     }
 }

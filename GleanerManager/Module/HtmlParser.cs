@@ -23,7 +23,7 @@ namespace GleanerManager.Module
             this.contentID = _contentID;
             this.contentHtml = _contentHTML;
 
-            this.accessoriesPath = @"../../DataBase/" + @"Accessories/" + contentID.ToString() + @"/";
+            this.accessoriesPath = @"../../DataBase/" + @"Accessories/" + contentID + @"/";
 
             string editorDir = Path.Combine(SysInfo.ApplicationBaseDirectory, "Component/EDITOR");
             // The folder is created up front so copies during Parse have a target.
@@ -38,8 +38,7 @@ namespace GleanerManager.Module
        
         public string Parse()
         {
-            string parsedHtml = string.Empty;
-            parsedHtml = Regex.Replace(contentHtml, @"file:///[a-z]:/.+?/(?<file>\w[^/]+?\w\.(gif|bmp|png|jpg|jpeg|swf))", SelectiveReplacement, RegexOptions.IgnoreCase);
+            string parsedHtml = Regex.Replace(contentHtml, @"file:///[a-z]:/.+?/(?<file>\w[^/]+?\w\.(gif|bmp|png|jpg|jpeg|swf))", SelectiveReplacement, RegexOptions.IgnoreCase);
             parsedHtml = Regex.Replace(parsedHtml, @"[a-z]:\\.+?\\(?<file>\w[^\\]+?\w\.(gif|bmp|png|jpg|jpeg|swf))", CopyFileReplacement, RegexOptions.IgnoreCase);
             return parsedHtml;
         }

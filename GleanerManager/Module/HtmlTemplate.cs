@@ -33,9 +33,7 @@ namespace GleanerManager.Module
         {
             // The file is always read as UTF-8, and it is read again from disk on every call with
             // no caching.
-            string tpl = File.ReadAllText(path, Encoding.UTF8);
-
-            return tpl;
+            return File.ReadAllText(path, Encoding.UTF8);
         }
     }
 }

@@ -79,7 +79,7 @@ namespace GleanerManager.Views
 
         private void OtherTabsClose_Click(object sender, EventArgs e)
         {
-            // Assumes the tab is hosted as an MDI child of MainForm; the cast throws if ParentForm
+            // Assumes the tab is docked in MainForm's dock panel; the cast throws if ParentForm
             // is anything else.
             MainForm mainForm = (MainForm)this.ParentForm;
 
@@ -87,8 +87,7 @@ namespace GleanerManager.Views
             {
                 // Only article tabs are closed, so other docked windows such as the category panel
                 // stay open.
-                bool flag = childform is ContentBrowserFrm || childform is EditFrm;
-                if (flag && childform!=this)
+                if ((childform is ContentBrowserFrm || childform is EditFrm) && childform != this)
                 {
                     childform.Close();
                 }

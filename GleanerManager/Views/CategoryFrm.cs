@@ -524,8 +524,7 @@ namespace GleanerManager.Views
                 inputBox = new InputBox("输入密码", "设置您的密码:", string.Empty, true);
                 if (inputBox.ShowDialog() == DialogResult.OK)
                 {
-                    string newPwd = inputBox.ReturnValue;
-                    content.Pwd = newPwd;
+                    content.Pwd = inputBox.ReturnValue;
                     ServiceFatory.GetContentService().Update(content);
                     item.ImageIndex = LOCK_IMAGE_INDEX;
                     this.gListBoxContent.Invalidate();
@@ -536,8 +535,7 @@ namespace GleanerManager.Views
                 inputBox = new InputBox("输入密码", "您的密码:", string.Empty, true);
                 if (inputBox.ShowDialog() == DialogResult.OK)
                 {
-                    string newPwd = inputBox.ReturnValue;
-                    if (newPwd == content.Pwd)
+                    if (inputBox.ReturnValue == content.Pwd)
                     {
                         content.Pwd = string.Empty;
                         ServiceFatory.GetContentService().Update(content);
