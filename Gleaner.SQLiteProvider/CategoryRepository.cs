@@ -86,7 +86,7 @@ namespace Gleaner.SQLiteProvider
 			using (GNDataEntity gde = new GNDataEntity())
 			{
 				List<GNCategory> gncl = gde.GNCategory.ToList();
-				return gncl.ToIGNCategoryList<IGNCategory>();
+				return gncl.ToIGNCategoryList();
 			}
 		}
 
@@ -224,7 +224,7 @@ namespace Gleaner.SQLiteProvider
 							  (string.IsNullOrEmpty(cateID)||cate.CateID.StartsWith(cateID))
 							 orderby cate.CateID
 							 select cate).ToList();
-				return query.ToIGNCategoryList<IGNCategory>();
+				return query.ToIGNCategoryList();
 			}
 		}
 
@@ -236,7 +236,7 @@ namespace Gleaner.SQLiteProvider
 							 where c.CateID == cateID
 							 orderby c.Title
 							 select c).ToList();
-				return query.ToIGNContentList<IGNCategory>();
+				return query.ToIGNContentList();
 			}
 		} 
 		#endregion

@@ -10,7 +10,7 @@ namespace Gleaner.SQLiteProvider
         /// <summary>
         /// Builds a new list and leaves the source unchanged; an empty source gives an empty list.
         /// </summary>
-        public static List<IGNCategory> ToIGNCategoryList<TSource>(this List<GNCategory> source)
+        public static List<IGNCategory> ToIGNCategoryList(this List<GNCategory> source)
         {
             List<IGNCategory> list = new List<IGNCategory>();
             foreach (var item in source)
@@ -24,7 +24,7 @@ namespace Gleaner.SQLiteProvider
         /// <summary>
         /// Casts each record to a detached copy, one per item and in the same order.
         /// </summary>
-        public static List<IGNContent> ToIGNContentList<TSource>(this List<GNContent> source)
+        public static List<IGNContent> ToIGNContentList(this List<GNContent> source)
         {
             List<IGNContent> list = new List<IGNContent>();
             foreach (var item in source)
