@@ -5,6 +5,10 @@ using Gleaner.Core;
 
 namespace GleanerManager.CustomControl
 {
+    /// <summary>
+    /// Each button only forwards to the matching CategoryFrm method, so all category logic
+    /// stays in that form.
+    /// </summary>
     public partial class CateToolStrip : ToolStrip
     {
         public CateToolStrip()
@@ -39,10 +43,6 @@ namespace GleanerManager.CustomControl
                 frm.NewCate();
         }
 
-        /// <summary>
-        /// Each button only forwards to the matching CategoryFrm method, so all category logic
-        /// stays in that form.
-        /// </summary>
         private void ButtonNewChild_Click(object sender, System.EventArgs e)
         {
             CategoryFrm frm = (CategoryFrm)ApplicationData.CoreData[DataType.CategoryFrm];

@@ -11,16 +11,16 @@ using Gleaner.IServices;
 
 namespace GleanerManager.Views
 {
+    /// <summary>
+    /// Read-only tab that follows updates and deletes of its article through
+    /// BrowserFrmObserver.
+    /// </summary>
     public partial class ContentBrowserFrm : BaseForm
     {  
         /// <summary>
         /// 当前文章
         /// </summary>
         IGNContent currentContent;
-        /// <summary>
-        /// Read-only tab that follows updates and deletes of its article through
-        /// BrowserFrmObserver.
-        /// </summary>
         HtmlFileResolver htmlResolver;
 
         public ContentBrowserFrm() 
