@@ -42,7 +42,7 @@ namespace GleanerManager.CustomControl
             this.ButtonNewCate.Text = "新建分类";
             this.ButtonNewCate.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.ButtonNewCate.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.ButtonNewCate.Image = global::GleanerManager.Properties.Resources._01660;
+            this.ButtonNewCate.Image = global::GleanerManager.Properties.Resources.newFolder;
 
 
             this.ButtonNewSubCate.Name = "ButtonNewSubCate";
@@ -64,7 +64,7 @@ namespace GleanerManager.CustomControl
             this.ButtonDelCate.Text = "删除分类";
             this.ButtonDelCate.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.ButtonDelCate.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.ButtonDelCate.Image = global::GleanerManager.Properties.Resources._01668;
+            this.ButtonDelCate.Image = global::GleanerManager.Properties.Resources.delFolder;
             this.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { 
                                 this.ButtonNewCate, 
                                 this.ButtonNewSubCate, 

@@ -64,7 +64,7 @@ namespace GleanerManager.CustomControl
             // btnDelContent
             // 
             this.btnDelContent.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.btnDelContent.Image = global::GleanerManager.Properties.Resources._04182;
+            this.btnDelContent.Image = global::GleanerManager.Properties.Resources.delFile;
             this.btnDelContent.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnDelContent.Name = "btnDelContent";
             this.btnDelContent.Size = new System.Drawing.Size(23, 22);

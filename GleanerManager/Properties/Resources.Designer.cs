@@ -15,11 +15,11 @@ namespace GleanerManager.Properties
             return (Bitmap)resourceManager.GetObject(name);
         }
 
-        internal static Bitmap _01660 { get { return GetBitmap("_01660"); } }
+        internal static Bitmap newFolder { get { return GetBitmap("newFolder"); } }
 
-        internal static Bitmap _01668 { get { return GetBitmap("_01668"); } }
+        internal static Bitmap delFolder { get { return GetBitmap("delFolder"); } }
 
-        internal static Bitmap _04182 { get { return GetBitmap("_04182"); } }
+        internal static Bitmap delFile { get { return GetBitmap("delFile"); } }
 
         internal static Bitmap childFolder { get { return GetBitmap("childFolder"); } }
 
