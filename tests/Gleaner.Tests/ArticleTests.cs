@@ -12,11 +12,11 @@ using Xunit;
 
 namespace Gleaner.Tests
 {
-    public class ArticleJobTests : WindowTest
+    public class ArticleTests : WindowTest
     {
         private string cate;
 
-        public ArticleJobTests()
+        public ArticleTests()
         {
             cate = AddCategory("cate", "");
         }

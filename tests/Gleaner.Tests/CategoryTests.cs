@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Gleaner.Tests
 {
-    public class CategoryJobTests : WindowTest
+    public class CategoryTests : WindowTest
     {
         [Fact]
         public void StartDocksTheCategoryPanelWithToolbarsAndStatusLine()

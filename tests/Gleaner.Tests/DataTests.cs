@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Gleaner.Tests
 {
-    public class DataJobTests : TestData
+    public class DataTests : TestData
     {
         [Fact]
         public void CategoryIdsFollowTheLevelOfTheAdd()

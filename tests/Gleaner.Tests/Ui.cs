@@ -12,7 +12,7 @@ namespace Gleaner.Tests
 {
     /// <summary>
     /// Runs window code on one UI thread for the whole run, pumps its messages and answers the modal
-    /// dialogs a job opens.
+    /// dialogs an action opens.
     /// </summary>
     public static class Ui
     {
